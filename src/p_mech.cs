@@ -43,8 +43,7 @@ public class p_mech : MonoBehaviour
             }
             else{
                 pausemenuUI.SetActive(true);
-                // Time scale stays 1 here, so gameplay keeps running while the menu shows.
-                Time.timeScale = 1;
+                Time.timeScale = 0;
                 ispaused = true;
                 
             }

@@ -17,7 +17,8 @@ public class GameTests
     [InlineData("loadplay|wait 7", GameOver)]
     [InlineData("loadplay|wait 7|cont", @"\n\[Main play\] music\(0,0\) planet.*\z")]
     [InlineData("quitting|loadplay", @"\A\[Main menu\].*\z")]
-    [InlineData("loadplay|esc|esc", @"pausemenu.*\n(?!.*pausemenu).*\z")]
+    // While the pause menu shows, nothing moves or spawns; a second esc hides it and play goes on.
+    [InlineData("loadplay|wait 2|esc|wait 5|esc|wait 1", @"\n(.*pausemenu.*)\n\1\n((?!.*pausemenu).*)\n(?!\2\z).*\z")]
     // Two bullets a frame apart touch: neither is an enemy, so both fly on and nothing scores.
     [InlineData("loadplay|fire|fire|wait 0.1", @"""Score : 0"" spawners\(0,0\) bullet\(-4.8,0.08\) bullet\(-4.9,0.08\)\z")]
     public void Plays(string input, string expected)
