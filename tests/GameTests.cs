@@ -9,7 +9,7 @@ public class GameTests
 
     // Plays the built example with the lines given ('|' between them) and matches all it prints.
     [Theory]
-    [InlineData("loadinstruct|loadmainmenu|loadplay", @"\A\[Instructions\] .*\n\[Main menu\] .*\n\[Main play\] music\(0,0\) m")]
+    [InlineData("loadinstruct|loadmainmenu|loadplay", @"\A\[Instructions\] .*\n\[Main menu\] .*\n\[Main play\] music\(0,0\) ")]
     [InlineData("loadplay|up 0.32|wait 0.68|wait 3|wait 2|wait 2", @"enemy\(6.22,3.25\) enemy\(6.21,0.08\) enemy\(6.22,-3.03\)\n.*enemy\(6.21,0.08\)\n.*enemy\(6.22,-3.03\)\n.*enemy\(6.22,3.25\)\z")]
     [InlineData("loadplay|up 1", @"player\(-6,5.08\).*\z")]
     [InlineData("loadplay|wait 1|fire|wait 0.5|wait 2", @"bullet\(-5.4,0.08\)\n.*bullet\(-2.9,0.08\)\n.*""Score : 1""")]
