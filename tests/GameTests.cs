@@ -5,17 +5,15 @@ using Xunit;
 
 public class GameTests
 {
-    const string GameOver = @"\n\[Game over\] music\(0,0\) buttons\(0,0\)\z";
-
     // Plays the built example with the lines given ('|' between them) and matches all it prints.
     [Theory]
     [InlineData("loadinstruct|loadmainmenu|loadplay", @"\A\[Instructions\] .*\n\[Main menu\] .*\n\[Main play\] music\(0,0\) ")]
     [InlineData("loadplay|up 0.32|wait 0.68|wait 3|wait 2|wait 2", @"enemy\(6.22,3.25\) enemy\(6.21,0.08\) enemy\(6.22,-3.03\)\n.*enemy\(6.21,0.08\)\n.*enemy\(6.22,-3.03\)\n.*enemy\(6.22,3.25\)\z")]
     [InlineData("loadplay|up 1", @"player\(-6,5.08\).*\z")]
     [InlineData("loadplay|wait 1|fire|wait 0.5|wait 2", @"bullet\(-5.4,0.08\)\n.*bullet\(-2.9,0.08\)\n.*""Score : 1""")]
-    [InlineData("loadplay|up 0.64|fire|down 1.26|fire|up 0.32|wait 7|wait 40", @"""Planet Health : 95"".*\ndetroyer ran" + GameOver)]
-    [InlineData("loadplay|wait 7", GameOver)]
-    [InlineData("loadplay|wait 7|cont", @"\n\[Main play\] music\(0,0\) planet.*\z")]
+    [InlineData("loadplay|up 0.64|fire|down 1.26|fire|up 0.32|wait 7|wait 40", @"""Planet Health : 95"".*\ndetroyer ran\n\[Game over\] music\(0,0\) buttons\(0,0\)\z")]
+    // An enemy that reaches the player ends the run; cont starts it again.
+    [InlineData("loadplay|wait 7|cont", @"\n\[Game over\] music\(0,0\) buttons\(0,0\)\n\[Main play\] music\(0,0\) planet.*\z")]
     [InlineData("quitting|loadplay", @"\A\[Main menu\].*\z")]
     // While the pause menu shows, nothing moves or spawns; a second esc hides it and play goes on.
     [InlineData("loadplay|wait 2|esc|wait 5|esc|wait 1", @"\n(.*pausemenu.*)\n\1\n((?!.*pausemenu).*)\n(?!\2\z).*\z")]
