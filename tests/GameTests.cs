@@ -12,7 +12,6 @@ public class GameTests
     [InlineData("loadplay|up 1", @"player\(-6,5.08\).*\z")]
     [InlineData("loadplay|wait 1|fire|wait 0.5|wait 2", @"bullet\(-5.4,0.08\)\n.*bullet\(-2.9,0.08\)\n.*""Score : 1""")]
     [InlineData("loadplay|up 0.64|fire|down 1.26|fire|up 0.32|wait 7|wait 40", @"""Planet Health : 95"".*\ndetroyer ran\n\[Game over\] music\(0,0\) buttons\(0,0\)\z")]
-    // An enemy that reaches the player ends the run; cont starts it again.
     [InlineData("loadplay|wait 7|cont", @"\n\[Game over\] music\(0,0\) buttons\(0,0\)\n\[Main play\] music\(0,0\) planet.*\z")]
     [InlineData("quitting|loadplay", @"\A\[Main menu\].*\z")]
     // While the pause menu shows, nothing moves or spawns; a second esc hides it and play goes on.
