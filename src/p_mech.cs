@@ -17,7 +17,7 @@ public class p_mech : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        Time.timeScale = 1;
     }
 
     // Update is called once per frame
@@ -30,7 +30,7 @@ public class p_mech : MonoBehaviour
         y = Input.GetAxis("Vertical");
          // Vertical axis in -1..1 scaled to at most 5 units per second.
          transform.Translate(0, y*Time.deltaTime*5,  0);
-         if(Input.GetMouseButtonDown(0)){
+         if(Input.GetMouseButtonDown(0) && !ispaused){
              Instantiate(bullet, tempos, transform.rotation);
          }
          

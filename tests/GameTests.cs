@@ -14,8 +14,8 @@ public class GameTests
     [InlineData("loadplay|up 0.64|fire|down 1.26|fire|up 0.32|wait 7|wait 40", @"""Planet Health : 95"".*\ndetroyer ran\n\[Game over\] music\(0,0\) buttons\(0,0\)\z")]
     [InlineData("loadplay|wait 7|cont", @"\n\[Game over\] music\(0,0\) buttons\(0,0\)\n\[Main play\] music\(0,0\) planet.*\z")]
     [InlineData("quitting|loadplay", @"\A\[Main menu\].*\z")]
-    // While the pause menu shows, nothing moves or spawns; a second esc hides it and play goes on.
-    [InlineData("loadplay|wait 2|esc|wait 5|esc|wait 1", @"\n(.*pausemenu.*)\n\1\n((?!.*pausemenu).*)\n(?!\2\z).*\z")]
+    // While the pause menu shows, nothing moves, spawns or fires; esc hides it and play goes on, as on a new play.
+    [InlineData("loadplay|wait 2|esc|fire|wait 5|esc|wait 1|esc|loadplay|wait 2", @"\n(.*pausemenu.*)\n\1\n\1\n((?!.*pausemenu).*)\n(?!\2\n).*\n.*\n.*\n.*enemy.*\z")]
     // Two bullets a frame apart touch: neither is an enemy, so both fly on and nothing scores.
     [InlineData("loadplay|fire|fire|wait 0.1", @"""Score : 0"" spawners\(0,0\) bullet\(-4.8,0.08\) bullet\(-4.9,0.08\)\z")]
     public void Plays(string input, string expected)
