@@ -8,7 +8,6 @@ public class p_mech : MonoBehaviour
     
     public GameObject pausemenuUI;
     public bool ispaused ;
-    private Vector2 posx;
     private Vector2 tempos;
 
     
@@ -24,8 +23,7 @@ public class p_mech : MonoBehaviour
     void Update()
     {
        // Bullets spawn 0.6 units right of the player so they start clear of its collider.
-       posx= new Vector2(transform.position.x,transform.position.y);
-       tempos = posx;
+       tempos = new Vector2(transform.position.x,transform.position.y);
        tempos.x += 0.6f ;
         y = Input.GetAxis("Vertical");
          // Vertical axis in -1..1 scaled to at most 5 units per second.
