@@ -8,7 +8,7 @@ public class p_mech : MonoBehaviour
     
     public GameObject pausemenuUI;
     public bool ispaused ;
-    private Vector2 tempos;
+    private Vector2 bulletpos;
 
     
 
@@ -23,13 +23,13 @@ public class p_mech : MonoBehaviour
     void Update()
     {
        // Bullets spawn 0.6 units right of the player so they start clear of its collider.
-       tempos = new Vector2(transform.position.x,transform.position.y);
-       tempos.x += 0.6f ;
+       bulletpos = new Vector2(transform.position.x,transform.position.y);
+       bulletpos.x += 0.6f ;
         y = Input.GetAxis("Vertical");
          // Vertical axis in -1..1 scaled to at most 5 units per second.
          transform.Translate(0, y*Time.deltaTime*5,  0);
          if(Input.GetMouseButtonDown(0) && !ispaused){
-             Instantiate(bullet, tempos, transform.rotation);
+             Instantiate(bullet, bulletpos, transform.rotation);
          }
          
          // Escape toggles the pause menu; ispaused tracks which state is shown.
